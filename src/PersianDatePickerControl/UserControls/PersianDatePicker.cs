@@ -13,7 +13,7 @@ namespace System.Windows.Forms
         public PersianDateInfo Value
         {
             get => _value;
-            set => _textBox.Text = value?.ToString();
+            set => _textBox.Text = value.ToString();
         }
 
         public PersianDatePicker()
