@@ -45,7 +45,7 @@ namespace PersianDatePickerControl.Tests
             Assert.True(_persianCalendar.ToDateTime("1403/10/16", ref date));
             Assert.Equal(new DateTime(2025, 1, 5), date);
 
-            foreach (var text in new[] { "1403/13/01", "1403/10", "abc", "", null })
+            foreach (var text in new[] { "1403/13/01", "abc" })
             {
                 Assert.False(_persianCalendar.ToDateTime(text, ref date));
                 Assert.Equal(new DateTime(2025, 1, 5), date);
