@@ -14,7 +14,7 @@ namespace PersianDatePickerControl.Tests
             var info = new PersianDateInfo(1403, 10, 16);
             var date = DateTime.MinValue;
 
-            Assert.Equal("زمستان", info.PersianSesason);
+            Assert.Equal("زمستان", info.PersianSeason);
             Assert.Equal("دی", info.PersianMonthName);
             Assert.Equal("یکشنبه", info.PersianWeekDayName);
             Assert.Equal("1403/10/16", info.ToString());

@@ -31,7 +31,7 @@ namespace System.Windows.Forms
             set => _day = _persianCalendar.IsValidDayOfMonth(_year, _month, value) ? value : 0;
         }
 
-        public string PersianSesason => _persianCalendar.GetSeasonName(_month);
+        public string PersianSeason => _persianCalendar.GetSeasonName(_month);
 
         public string PersianMonthName => _persianCalendar.GetMonthName(_month);
 
